@@ -1,0 +1,69 @@
+using System;
+using log4net;
+using Intel.DAL.Common.Utils;
+
+namespace Intel.DAL.Services.Rdpi.Private.Common.Impl
+{
+    public class WBOutputPacket: IOutputPacket
+    {
+        public WBOutputPacket(uint podId, ushort jobId, ushort taskId, eOutputTsubType outputTsubType, IDataStream IDataStream)
+        {
+            if (IDataStream == null)
+            {
+                throw new ArgumentException("IDataStream cannot be null.");
+            }
+
+            if((outputTsubType != eOutputTsubType.JTAG_TDO_DATA_CLOSED)
+                && (outputTsubType != eOutputTsubType.I2C_WB_DATA_CLOSED)
+                && (outputTsubType != eOutputTsubType.JTAG_TDO_DATA_STREAM)
+                && (outputTsubType != eOutputTsubType.I2C_WB_DATA_STREAM)
+                && (outputTsubType != eOutputTsubType.JTAG_PIN_TRACE_STREAM)
+                && (outputTsubType != eOutputTsubType.I2C_RAW_TRACE_PIN_STREAM)
+                && (outputTsubType != eOutputTsubType.OBS_RAW_TRACE_STREAM)
+                && (outputTsubType != eOutputTsubType.OBS_AET_PACKET_TRACE_STREAM)
+                && (outputTsubType != eOutputTsubType.OBS_RAW_TRACE_CLOSED)
+                && (outputTsubType != eOutputTsubType.DBC_TRC)
+                && (outputTsubType != eOutputTsubType.DBC_GP1)
+                && (outputTsubType != eOutputTsubType.DBC_GP2)
+                && (outputTsubType != eOutputTsubType.DVC_TRC)
+                && (outputTsubType != eOutputTsubType.DVC_GP)
+                && (outputTsubType != eOutputTsubType.DCI_RAW)
+                && (outputTsubType != eOutputTsubType.DCI_PACKETS)
+                && (outputTsubType != eOutputTsubType.INTERFACEPORT_SIZED)
+                && (outputTsubType != eOutputTsubType.PINS_WB)
+                && ((int)outputTsubType!=0xE0)
+                && ((int)outputTsubType!=0xE1)
+                && ((int)outputTsubType!=0xE2)
+                && ((int)outputTsubType!=0xE3)
+                && ((int)outputTsubType!=0xE4)
+                && ((int)outputTsubType!=0xE5)
+                && ((int)outputTsubType!=0xE6)
+                && ((int)outputTsubType!=0xE7)
+                && ((int)outputTsubType!=0xE8)
+                && ((int)outputTsubType!=0xE9)
+                && ((int)outputTsubType!=0xEA)
+                && ((int)outputTsubType!=0xEB)
+                && ((int)outputTsubType!=0xEC)
+                && ((int)outputTsubType!=0xED)
+                && ((int)outputTsubType!=0xEE)
+                && ((int)outputTsubType!=0xEF))
+            {
+                _logger.ErrorFormat("Wrong eOutputTsubType {0} given for a WB Outputpacket.",outputTsubType);
+                throw new RdpiBaseException(String.Format("Wrong eOutputTsubType {0} given for a WB Outputpacket.",outputTsubType));
+            }
+
+            PodId = podId;
+            JobId = jobId;
+            TaskId = taskId;
+            TsubType = outputTsubType;
+            Stream = IDataStream;
+        }
+        #region Public Properties
+        public Intel.DAL.Common.Utils.IDataStream Stream {get; set;}
+        #endregion
+        #region Private Members
+        private static readonly ILog _logger = LogManager.GetLogger(typeof(WBOutputPacket));
+        #endregion
+
+    }
+}
