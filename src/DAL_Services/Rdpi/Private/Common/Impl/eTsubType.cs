@@ -244,6 +244,16 @@ namespace Intel.DAL.Services.Rdpi.Private.Common.Impl
 
         #region Output 
 
+        TGT_OBSERVE_DOT5_COMM_ERROR = 0xf0,
+
+        TGT_POD_ERROR = 0xf1,
+
+        TGT_POD_SIGNAL = 0xf2,
+
+        TGT_NOTHING_TO_DO_ABORT = 0xf3,
+
+        TGT_SYSTEM_ERROR = 0xf4,
+
         SYSTEM_EVENT_STATUS	= 0xfe,
 
         ERROR_EVENT_COMMAND	= 0xff,

@@ -57,7 +57,7 @@ namespace Intel.DAL.Services.Rdpi.Private.Common.Impl
         /// <returns></returns>
         public override int GetHashCode()
         {
-            return PodId().GetHashCode() ^ PodId().GetHashCode();
+            return PodId().GetHashCode() ^ JobId().GetHashCode();
         }
         #endregion 
 
