@@ -21,7 +21,7 @@ namespace Intel.DAL.Common.BinaryUtilities
         {
             for (int ii = 0; ii < bitCount; ii++)
             {
-                _bits.Add(ii < 32 && ((value >> ii) & 1) != 0);
+                _bits.Add(((value >> ii) & 1) != 0);
             }
         }
         #endregion
