@@ -58,6 +58,14 @@ namespace Intel.DAL.Services.Rdpi.Private.Common.Impl.Tests
         }
 
         [Fact]
+        public void WriteBackPacketForAClosedPacketTraceKeepsTheSubunitType()
+        {
+            WBOutputPacket packet = new WBOutputPacket(3, 4, 5, eOutputTsubType.OBS_PACKET_TRACE_CLOSED, new TestStream());
+
+            Assert.Equal((int)eInputTsubType.OBS_PACKET_TRACE_CLOSED, (int)packet.TsubType);
+        }
+
+        [Fact]
         public void WriteBackPacketRefusesANullStreamAndAWrongType()
         {
             Assert.Throws<ArgumentException>(() => new WBOutputPacket(3, 4, 5, eOutputTsubType.DBC_TRC, null));

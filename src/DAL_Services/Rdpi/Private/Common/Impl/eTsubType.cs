@@ -178,7 +178,7 @@ namespace Intel.DAL.Services.Rdpi.Private.Common.Impl
 
         OBS_RAW_TRACE_CLOSED        = 0x12,
 
-        OBS_PACKET_TRACE_CLOSED     = 0x11,
+        OBS_PACKET_TRACE_CLOSED     = 0x13,
 
         ///////////////////////////////////////////////////////////////////////
         //

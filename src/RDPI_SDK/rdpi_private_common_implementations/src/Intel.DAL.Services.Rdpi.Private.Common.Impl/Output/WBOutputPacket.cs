@@ -22,6 +22,7 @@ namespace Intel.DAL.Services.Rdpi.Private.Common.Impl
                 && (outputTsubType != eOutputTsubType.OBS_RAW_TRACE_STREAM)
                 && (outputTsubType != eOutputTsubType.OBS_AET_PACKET_TRACE_STREAM)
                 && (outputTsubType != eOutputTsubType.OBS_RAW_TRACE_CLOSED)
+                && (outputTsubType != eOutputTsubType.OBS_PACKET_TRACE_CLOSED)
                 && (outputTsubType != eOutputTsubType.DBC_TRC)
                 && (outputTsubType != eOutputTsubType.DBC_GP1)
                 && (outputTsubType != eOutputTsubType.DBC_GP2)

@@ -59,6 +59,7 @@ namespace Intel.DAL.Services.Rdpi.Private.Common.Impl
         public BytePrerequisite(BytePrerequisite prerequisite)
             : base(prerequisite.Key, prerequisite.Values)
         {
+            Required = prerequisite.Required;
             MaxValue = prerequisite.MaxValue;
             MinValue = prerequisite.MinValue;
         }
@@ -119,6 +120,7 @@ namespace Intel.DAL.Services.Rdpi.Private.Common.Impl
         public MBytePrerequisite(MBytePrerequisite prerequisite)
             : base(prerequisite.Key, prerequisite.Values)
         {
+            Required = prerequisite.Required;
             ByteCount = prerequisite.ByteCount;
         }
         #endregion
@@ -184,6 +186,7 @@ namespace Intel.DAL.Services.Rdpi.Private.Common.Impl
         public WordPrerequisite(WordPrerequisite prerequisite)
             : base(prerequisite.Key, prerequisite.Values)
         {
+            Required = prerequisite.Required;
             BitMask = prerequisite.BitMask;
         }
 
@@ -218,7 +221,7 @@ namespace Intel.DAL.Services.Rdpi.Private.Common.Impl
 
             //value
             ushort value = Values.Peek();
-            output.Append(new BitData(8, value));
+            output.Append(new BitData(16, value));
 
             return output;
         }
@@ -403,7 +406,7 @@ namespace Intel.DAL.Services.Rdpi.Private.Common.Impl
             _preqMap.Add(new WordPrerequisite() { Key = 0x96, BitMask = 0xFFFF, Required = RequiredType.Operational });
             _preqMap.Add(new WordPrerequisite() { Key = 0x93, BitMask = 0xFFFF, Required = RequiredType.Operational });
             _preqMap.Add(new WordPrerequisite() { Key = 0x92, BitMask = 0xFFFF, Required = RequiredType.Operational });
-            _preqMap.Add(new WordPrerequisite() { Key = 0x91, Required = RequiredType.Operational });
+            _preqMap.Add(new WordPrerequisite() { Key = 0x91, BitMask = 0xFFFF, Required = RequiredType.Operational });
             _preqMap.Add(new WordPrerequisite() { Key = 0x90, BitMask = 0xFFFF, Required = RequiredType.Operational });
             _preqMap.Add(new WordPrerequisite() { Key = 0x87, BitMask = 0xFFFF, Required = RequiredType.Operational });
             _preqMap.Add(new WordPrerequisite() { Key = 0x86, BitMask = 0xFFFF, Required = RequiredType.Operational });
@@ -418,7 +421,7 @@ namespace Intel.DAL.Services.Rdpi.Private.Common.Impl
             _preqMap.Add(new MBytePrerequisite() { Key = 0x7D, ByteCount = 0xFFFF, Required = RequiredType.Not });
             _preqMap.Add(new MBytePrerequisite() { Key = 0x7C, ByteCount = 0xFFFF, Required = RequiredType.Not });
             _preqMap.Add(new WordPrerequisite() { Key = 0x6E, BitMask = 0xFFFF, Required = RequiredType.Environmental });
-            _preqMap.Add(new WordPrerequisite() { Key = 0x6E, BitMask = 0xFFFF, Required = RequiredType.Environmental });
+            _preqMap.Add(new WordPrerequisite() { Key = 0x6D, BitMask = 0xFFFF, Required = RequiredType.Environmental });
             _preqMap.Add(new WordPrerequisite() { Key = 0x6C, BitMask = 0xFFFF, Required = RequiredType.Environmental });
             _preqMap.Add(new WordPrerequisite() { Key = 0x6B, BitMask = 0xFFFF, Required = RequiredType.Environmental });
             _preqMap.Add(new MBytePrerequisite() { Key = 0x6A, ByteCount = 0xFFFF, Required = RequiredType.Environmental });
