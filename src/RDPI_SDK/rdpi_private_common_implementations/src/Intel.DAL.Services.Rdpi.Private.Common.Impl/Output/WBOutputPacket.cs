@@ -6,9 +6,9 @@ namespace Intel.DAL.Services.Rdpi.Private.Common.Impl
 {
     public class WBOutputPacket: IOutputPacket
     {
-        public WBOutputPacket(uint podId, ushort jobId, ushort taskId, eOutputTsubType outputTsubType, IDataStream IDataStream)
+        public WBOutputPacket(uint podId, ushort jobId, ushort taskId, eOutputTsubType outputTsubType, IDataStream dataStream)
         {
-            if (IDataStream == null)
+            if (dataStream == null)
             {
                 throw new ArgumentException("IDataStream cannot be null.");
             }
@@ -57,10 +57,10 @@ namespace Intel.DAL.Services.Rdpi.Private.Common.Impl
             JobId = jobId;
             TaskId = taskId;
             TsubType = outputTsubType;
-            Stream = IDataStream;
+            Stream = dataStream;
         }
         #region Public Properties
-        public Intel.DAL.Common.Utils.IDataStream Stream {get; set;}
+        public IDataStream Stream {get; set;}
         #endregion
         #region Private Members
         private static readonly ILog _logger = LogManager.GetLogger(typeof(WBOutputPacket));
