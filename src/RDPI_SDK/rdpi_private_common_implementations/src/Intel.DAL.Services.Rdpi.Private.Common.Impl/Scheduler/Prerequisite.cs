@@ -73,7 +73,7 @@ namespace Intel.DAL.Services.Rdpi.Private.Common.Impl
                 (UInt32)MinValue << 8 |
                 (UInt32)MaxValue << 16 |
                 ((UInt32)Required << 24) |
-                (Byte)Key;
+                Key;
 
             return range;
         }
@@ -93,7 +93,7 @@ namespace Intel.DAL.Services.Rdpi.Private.Common.Impl
             BitData output = new BitData();
 
             //key
-            output.Append(new BitData(8, (int)Key));
+            output.Append(new BitData(8, Key));
 
             //value
             ushort value = Values.Peek();
@@ -130,7 +130,7 @@ namespace Intel.DAL.Services.Rdpi.Private.Common.Impl
             UInt32 range =
                 (UInt32)ByteCount << 8 |
                 ((UInt32)Required << 24) |
-                (Byte)Key;
+                Key;
 
             return range;
         }
@@ -150,16 +150,16 @@ namespace Intel.DAL.Services.Rdpi.Private.Common.Impl
             BitData output = new BitData();
 
             //key
-            output.Append(new BitData(8, (int)Key));
+            output.Append(new BitData(8, Key));
 
             //size
-            int size = (int)Values.Count - 1;
+            int size = Values.Count - 1;
             output.Append(new BitData(8, size));
 
             //value
             foreach (ushort value in Values)
             {
-                output.Append(new BitData(8, (int)value));
+                output.Append(new BitData(8, value));
             }
 
             return output;
@@ -198,7 +198,7 @@ namespace Intel.DAL.Services.Rdpi.Private.Common.Impl
             UInt32 range =
                 (UInt32)BitMask << 8 |
                 ((UInt32)Required << 24) |
-                (Byte)Key;
+                Key;
 
             return range;
         }
@@ -217,7 +217,7 @@ namespace Intel.DAL.Services.Rdpi.Private.Common.Impl
             BitData output = new BitData();
 
             //key
-            output.Append(new BitData(8, (int)Key));
+            output.Append(new BitData(8, Key));
 
             //value
             ushort value = Values.Peek();
